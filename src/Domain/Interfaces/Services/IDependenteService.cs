@@ -1,0 +1,10 @@
+using CORE.Domain.Entities;
+using System;
+
+namespace CORE.Domain.Interfaces.Services
+{
+    public interface IDependenteService : IBaseService<Dependente>
+    {
+        new Guid Create(Dependente Entity);
+    }
+}

@@ -1,0 +1,10 @@
+using CORE.Domain.Entities;
+using System;
+
+namespace CORE.Domain.Interfaces.Services
+{
+    public interface IEncargoService : IBaseService<Encargo>
+    {
+        new Guid Create(Encargo Entity);
+    }
+}

@@ -1,0 +1,9 @@
+namespace CORE.Domain.Entity.Validation
+{
+    internal class ProfileFormValidation
+    {
+        public ProfileFormValidation()
+        {
+        }
+    }
+}
