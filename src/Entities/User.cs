@@ -8,7 +8,7 @@ using System.ServiceModel;
 namespace CORE.Domain.Entities
 {
     [Table("USERS")]
-    public class User : BaseEntity<User>
+    public partial class User : BaseEntity<User>
     {
         public User()
         {
@@ -77,7 +77,7 @@ namespace CORE.Domain.Entities
         public virtual ICollection<ProfileXForm> ProfileXForm { get; set; }
         public virtual ICollection<ProfileXForm> ProfileXForm1 { get; set; }
 
-        internal void ValidateChangePassword(User user)
+        public void ValidateChangePassword(User user)
         {
             if (user != null && user.Password != this.Password)
             {

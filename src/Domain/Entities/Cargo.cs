@@ -6,7 +6,7 @@ using System.ServiceModel;
 
 namespace CORE.Domain.Entities
 {
-    public class Cargo : BaseEntity<Cargo>
+    public partial class Cargo : BaseEntity<Cargo>
     {
 
         [Key]

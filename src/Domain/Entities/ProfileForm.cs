@@ -5,6 +5,7 @@ using System.ServiceModel;
 
 namespace CORE.Domain.Entities
 {
+    [Table("ProfileXForm")] // Nome da tabela no banco de dados
     public class ProfileXForm : BaseEntity<ProfileXForm>
     {
         [Key]

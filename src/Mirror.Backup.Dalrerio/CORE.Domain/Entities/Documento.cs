@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace CORE.Domain.Entities
 {
     [Table("Documento")]
-    public class Documento : BaseEntity<Documento>
+    public partial class Documento : BaseEntity<Documento>
     {
         [Key]
         public int IdDocumento { get; set; }

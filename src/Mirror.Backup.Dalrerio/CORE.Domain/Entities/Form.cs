@@ -6,7 +6,7 @@ using System.ServiceModel;
 namespace CORE.Domain.Entities
 {
     [Table("FORM")]
-    public class Form : BaseEntity<Form>
+    public partial class Form : BaseEntity<Form>
     {        
         public Form()
         {

@@ -4,7 +4,7 @@ using System.ServiceModel;
 
 namespace CORE.Domain.Entities
 {
-    public class Loja : BaseEntity<Loja>
+    public partial class Loja : BaseEntity<Loja>
     {
         [Key]
         public Guid IdLoja { get; set; }

@@ -7,31 +7,16 @@ namespace CORE.Domain.Entities
     /// <summary>
     /// Classe modelo de tabela de referência - Form: Contém os atributos que devem ser preenchidos para cadastro de um novo formulário.
     /// </summary>    
-    [Table("Form")] // Nome da tabela no banco de dados
-    public class Form : BaseEntity<Form> //classe descrendo de BaseEntity
+    public partial class Form : BaseEntity<Form> //classe descrendo de BaseEntity
     {
         #region Atributos
 
-        [Key]
-        public int IdForm { get; set; }
-        public string Name { get; set; }
         public string Description { get; set; }
         public string FileForm { get; set; }
         public string Url { get; set; }
         public int? Delay { get; set; }
         public bool FlMenu { get; set; }
 
-        #endregion
-
-        #region Métodos
-
-        internal override void ValidateCreate(Form form)
-        {
-        }
-
-        internal override void ValidateEdit(Form form)
-        {
-        }
         #endregion
 
     }

@@ -5,13 +5,10 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace CORE.Domain.Entities
 {
     [Table("Loja")] // Nome da tabela no banco de dados
-    public class Loja : BaseEntity<Loja> //classe descrendo de BaseEntity
+    public partial class Loja : BaseEntity<Loja> //classe descrendo de BaseEntity
     {
         #region Campos
 
-        [Key]
-        public System.Guid IdLoja { get; set; }
-        public string Nome { get; set; }
         public string Endereco { get; set; }
         public int? Numero { get; set; }
         public string Bairro { get; set; }
@@ -20,17 +17,6 @@ namespace CORE.Domain.Entities
         public string Telefone { get; set; }
         public int certsoma { get; set; }
 
-        #endregion
-
-        #region Métodos
-
-        internal override void ValidateCreate(Loja loja)
-        {
-        }
-
-        internal override void ValidateEdit(Loja loja)
-        {
-        }
         #endregion
     }
 }
