@@ -47,14 +47,24 @@ namespace CORE.Domain.Service
             this._formRepository.Edit(form);
         }
 
-        public int Create(Form Entity)
+        public int Create(Form form)
         {
-            throw new NotImplementedException();
+            form.SetValueDefaultToInsert();
+            form.ValidateCreate(this._formRepository.ValidateCreate(form));
+            return _formRepository.Create(form);
         }
 
-        public void Delete(int Id)
+        public void Delete(int id)
         {
-            throw new NotImplementedException();
+            var form = _formRepository.GetById(id);
+            if (form != null && form.IdForm == id)
+            {
+                _formRepository.Delete(form);
+            }
+            else
+            {
+                throw new Exception("Tela não encontrada!");
+            }
         }
 
         #endregion
