@@ -21,7 +21,6 @@ namespace CORE.Domain.Entities
             this.Loja2 = new HashSet<Loja>();
             this.Cargo = new HashSet<Cargo>();
             this.Cargo2 = new HashSet<Cargo>();
-            this.Profile = new Profile();
             this.Profile1 = new HashSet<Profile>();
             this.Profile2 = new HashSet<Profile>();
         }

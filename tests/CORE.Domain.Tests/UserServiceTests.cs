@@ -37,6 +37,16 @@ namespace CORE.Domain.Tests
         }
 
         [Fact]
+        public void Create_HandsTheUserWithItsIdProfileAndNoBlankProfile()
+        {
+            var user = new User { Login = "ana", Name = "Ana", IdProfile = 3 };
+            this._userRepository.Setup(r => r.Create(user)).Returns(8);
+
+            Assert.Equal(8, new UserService(this._userRepository.Object).Create(user));
+            this._userRepository.Verify(r => r.Create(It.Is<User>(u => u.IdProfile == 3 && u.Profile == null)));
+        }
+
+        [Fact]
         public void Edit_RefusesNameOrDocumentoFound()
         {
             var service = new UserService(this._userRepository.Object);

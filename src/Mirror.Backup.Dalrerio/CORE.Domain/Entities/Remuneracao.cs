@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace CORE.Domain.Entities
 {
-    [Table("Ferias")]
+    [Table("Remuneracao")]
     public class Remuneracao : BaseEntity<Remuneracao>
     {
         [Key]
