@@ -9,8 +9,7 @@ namespace CORE.Domain.Entities
 
         public static List<CategoriaHabilitacao> Get()
         {
-            List<CategoriaHabilitacao> lst;
-            lst = new List<CategoriaHabilitacao>()
+            return new List<CategoriaHabilitacao>()
             {
                 new CategoriaHabilitacao() { IdCategoriaHabilitacao = 1, Nome = "A"},
                 new CategoriaHabilitacao() { IdCategoriaHabilitacao = 2, Nome = "B"},
@@ -22,7 +21,6 @@ namespace CORE.Domain.Entities
                 new CategoriaHabilitacao() { IdCategoriaHabilitacao = 9, Nome = "A-D"},
                 new CategoriaHabilitacao() { IdCategoriaHabilitacao = 10, Nome = "A-E"},
             };
-            return lst;
 
         }
 

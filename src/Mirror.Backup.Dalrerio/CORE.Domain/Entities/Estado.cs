@@ -9,8 +9,7 @@ namespace CORE.Domain.Entities
 
         public static List<Estado> Get()
         {
-            List<Estado> lst;
-            lst = new List<Estado>()
+            return new List<Estado>()
             {
                 new Estado() { IdEstado = 11, Nome ="RO"},
                 new Estado() { IdEstado = 12, Nome ="AC"},
@@ -40,8 +39,6 @@ namespace CORE.Domain.Entities
                 new Estado() { IdEstado = 52, Nome ="GO"},
                 new Estado() { IdEstado = 53, Nome ="DF"}
             };
-
-            return lst;
 
         }
 

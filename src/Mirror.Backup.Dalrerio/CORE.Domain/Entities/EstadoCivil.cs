@@ -9,15 +9,13 @@ namespace CORE.Domain.Entities
 
         public static List<EstadoCivil> Get()
         {
-            List<EstadoCivil> lst;
-            lst = new List<EstadoCivil>()
+            return new List<EstadoCivil>()
             {
                 new EstadoCivil() { IdEstadoCivil = 1, Nome = "Solteiro"},
                 new EstadoCivil() { IdEstadoCivil = 2, Nome = "Casado"},
                 new EstadoCivil() { IdEstadoCivil = 3, Nome = "Divorciado"},
                 new EstadoCivil() { IdEstadoCivil = 4, Nome = "Viúvo"},
             };
-            return lst;
         }
     }
 }

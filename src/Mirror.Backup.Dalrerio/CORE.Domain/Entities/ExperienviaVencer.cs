@@ -9,8 +9,7 @@ namespace CORE.Domain.Entities
 
         public static List<ExperienviaVencer> Get()
         {
-            List<ExperienviaVencer> lst;
-            lst = new List<ExperienviaVencer>()
+            return new List<ExperienviaVencer>()
             {
                 new ExperienviaVencer() {
                     IdExperienviaVencer = 1,
@@ -25,8 +24,6 @@ namespace CORE.Domain.Entities
                     Nome = "Efetivado"
                 }
             };
-
-            return lst;
 
         }
          

@@ -9,16 +9,13 @@ namespace CORE.Domain.Entities
 
         public static List<RedefinirSenha> Get()
         {
-            List<RedefinirSenha> lst;
-            lst = new List<RedefinirSenha>()
+            return new List<RedefinirSenha>()
             {
                 new RedefinirSenha() {
                     IdRedefinirSenha = 1,
                     Nome = "Sim"
                 }
             };
-
-            return lst;
 
         }
     }

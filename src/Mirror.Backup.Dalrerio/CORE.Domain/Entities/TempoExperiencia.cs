@@ -9,8 +9,7 @@ namespace CORE.Domain.Entities
 
         public static List<TempoExperiencia> Get()
         {
-            List<TempoExperiencia> lst;
-            lst = new List<TempoExperiencia>()
+            return new List<TempoExperiencia>()
             {
                 new TempoExperiencia() {
                     IdTempoExperiencia = 2,
@@ -21,8 +20,6 @@ namespace CORE.Domain.Entities
                     Nome = "45 / 90"
                 }
             };
-
-            return lst;
 
         }
     }
