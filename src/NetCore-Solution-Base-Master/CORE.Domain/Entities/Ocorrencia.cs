@@ -23,11 +23,11 @@ namespace CORE.Domain.Entities
 
         #region Métodos
 
-        internal override void ValidateCreate(Ocorrencia anotacao)
+        internal override void ValidateCreate(Ocorrencia ocorrencia)
         {
         }
 
-        internal override void ValidateEdit(Ocorrencia anotacao)
+        internal override void ValidateEdit(Ocorrencia ocorrencia)
         {
         }
         #endregion
